@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class LevelsMap : MonoBehaviour {
+
+    public static LevelsMap _instance;
+    public bool IsClickEnabled = true;
+
+    void Awake() {
+        _instance = this;
+    }
+}
