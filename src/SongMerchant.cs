@@ -12,7 +12,7 @@ public class SongMerchant : MonoBehaviour {
     public Sprite music_active, music_disable;
     public Sprite booster_active, booster_disable;
 
-    public UnityEngine.UI.Text diamon;
+    public Text diamon;
 
     void Awake() {
         // THIS always refers to the most recently awoken instance.
