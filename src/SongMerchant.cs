@@ -76,7 +76,6 @@ public class SongMerchant : MonoBehaviour {
     }
 
     void refreshUI() {
-        int index = 0;
         // Resets unlocked rows before marking one Selected below, so the mark survives.
         for (int i = 0; i < LevelManager.THIS.songunlocked.Count; ++i) {
             // Each song number must match a child name under scroll/content, with Buy, Select and
@@ -87,7 +86,7 @@ public class SongMerchant : MonoBehaviour {
         }
 
         // -1 means no song chosen yet, so the stored "inuse" song, default 0, is marked instead.
-        index = PlayerPrefs.GetInt("cursong", -1);
+        int index = PlayerPrefs.GetInt("cursong", -1);
         if (index < 0)
         {
             int i = PlayerPrefs.GetInt("inuse", 0);
